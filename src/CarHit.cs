@@ -29,6 +29,7 @@ public class CarHit : MonoBehaviour {
 
 				if(this.gameObject.tag == "PlayerCar"){
 					GameManager.Instance.life = life;
+					DamageCanvas.isDamage = true;
 					// Starting from a life of 1, a player car breaks on about the 34th hit.
 					life -= .03f;
 				}else{

@@ -19,12 +19,12 @@ public static class Program {
 		AdsManager.Instance.ShowAdMobBaner();
 		AdsManager.Instance.LoadAdMobIntertitial();
 
+		Time.deltaTime = .25f;
 		for(int i = 0; i + 1 < args.Length; i += 2){
 			player.GetComponent<Rigidbody>().velocity = new Vector3 { x = float.Parse(args[i]) };
 			car.GetComponent<Rigidbody>().velocity = new Vector3 { x = float.Parse(args[i + 1]) };
 			player.SendMessage("OnCollisionEnter", new Collision { gameObject = car });
 			car.SendMessage("OnCollisionEnter", new Collision { gameObject = player });
-			Time.deltaTime = .25f;
 			for(int frame = 0; frame < 4; frame++)
 				foreach(GameObject o in scene) o.SendMessage("Update");
 			Debug.Log(player.GetComponent<CarHit>().life + " " + car.GetComponent<CarHit>().life + " " + GameManager.Instance.achieved);

@@ -40,6 +40,7 @@ public class AdsManager : MonoBehaviour
     {
         string adUnitId = adMobBannerID;
 
+        this.bannerView?.Destroy();
         // Create a banner.
         this.bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
 
@@ -55,6 +56,7 @@ public class AdsManager : MonoBehaviour
     {
         string adUnitId = adMobInterstitialID;
 
+        this.interstitial?.Destroy();
         // Create an interstitial.
         this.interstitial = new InterstitialAd(adUnitId);
 

@@ -28,10 +28,10 @@ public class CarHit : MonoBehaviour {
 				isHited = true;
 
 				if(this.gameObject.tag == "PlayerCar"){
-					GameManager.Instance.life = life;
 					DamageCanvas.isDamage = true;
 					// Starting from a life of 1, a player car breaks on about the 34th hit.
 					life -= .03f;
+					GameManager.Instance.life = life;
 				}else{
 					life -= .05f;
 				}

@@ -28,6 +28,8 @@ namespace GoogleMobileAds.Api {
 		public void LoadAd (AdRequest request) {
 			Debug.Log("banner " + ad);
 		}
+
+		public void Destroy () {}
 	}
 
 	public class InterstitialAd {
@@ -39,6 +41,8 @@ namespace GoogleMobileAds.Api {
 		}
 
 		public void LoadAd (AdRequest request) {}
+
+		public void Destroy () {}
 
 		public void Show () {
 			Debug.Log("interstitial " + adUnitId);

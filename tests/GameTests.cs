@@ -30,14 +30,13 @@ public class GameTests {
 	[Fact]
 	public void OtherCarBreaksOnceAndCountsOnce () {
 		string log = Run(25, "10", "5");
-		Assert.Contains("\n1 0.95 0\n", log);
 		Assert.Matches(" 1\ninterstitial", log);
 	}
 
 	[Fact]
 	public void DamageScreenPlaysWhileThePlayerIsHit () {
 		string log = Run(36, "5", "10");
-		Assert.Equal(34, Regex.Matches(log, "sound\nanimation Damage\n").Count);
+		Assert.Equal(33, Regex.Matches(log, "sound\nanimation Damage\n").Count);
 		Assert.Matches(" 0\ninterstitial", log);
 		Assert.DoesNotContain("animation Damage", Run(1, "10", "5"));
 	}

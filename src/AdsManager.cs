@@ -38,11 +38,9 @@ public class AdsManager : MonoBehaviour
     /// </summary>
     private void RequestBanner()
     {
-        string adUnitId = adMobBannerID;
-
         this.bannerView?.Destroy();
         // Create a banner.
-        this.bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+        this.bannerView = new BannerView(adMobBannerID, AdSize.Banner, AdPosition.Top);
 
         // Load a banner ad.
         AdRequest request = new AdRequest.Builder().Build();
@@ -54,11 +52,9 @@ public class AdsManager : MonoBehaviour
     /// </summary>
     private void RequestInterstitial()
     {
-        string adUnitId = adMobInterstitialID;
-
         this.interstitial?.Destroy();
         // Create an interstitial.
-        this.interstitial = new InterstitialAd(adUnitId);
+        this.interstitial = new InterstitialAd(adMobInterstitialID);
 
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();

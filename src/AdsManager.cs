@@ -13,14 +13,14 @@ public class AdsManager : MonoBehaviour
 
     private string adMobInterstitialID = "ca-app-pub-0000000000000000/1111111111";
 
+    /// <summary>
+    /// Whichever AdsManager runs Awake last becomes the shared Instance.
+    /// </summary>
     void Awake()
     {
         Instance = this;
     }
 
-    /// <summary>
-    /// Whichever AdsManager runs Awake last becomes the shared Instance.
-    /// </summary>
     public void ShowAdMobBaner()
     {
         RequestBanner();

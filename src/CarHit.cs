@@ -11,7 +11,8 @@ public class CarHit : MonoBehaviour {
 
 	void Start () {
 
-		delay = life = 1f;
+		life = 1f;
+		delay = hitTime;
 
 		isBroken = isHited = false;
 
